@@ -182,14 +182,8 @@ namespace N_VFO_01_SEEP
             NumericUpDown4.Value = new decimal(step_time);
             string[] portNames = SerialPort.GetPortNames();
             ComboBox2.Items.Clear();
-            string[] strArray = portNames;
-            int index = 0;
-            while (index < strArray.Length)
-            {
-                string item = strArray[index];
+            foreach (string item in portNames)
                 ComboBox2.Items.Add(item);
-                checked { ++index; }
-            }
             if (ComboBox2.Items.Count > 0)
                 ComboBox2.SelectedIndex = 0;
         }
@@ -206,14 +200,14 @@ namespace N_VFO_01_SEEP
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                int num1 = (int)Interaction.MsgBox("COMポートがオープンできません。", MsgBoxStyle.OkOnly);
+                Interaction.MsgBox("COMポートがオープンできません。", MsgBoxStyle.OkOnly);
                 ProjectData.ClearProjectError();
                 return;
             }
             this.data_out("A");
             if (start_f == stop_f)
             {
-                int num2 = (int)Interaction.MsgBox("スタートとストップの周波数が同じです。");
+                Interaction.MsgBox("スタートとストップの周波数が同じです。");
                 SerialPort1.Close();
             }
             else
@@ -249,9 +243,8 @@ namespace N_VFO_01_SEEP
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            string buff;
             double data = out_f * fact;
-            buff = "";
+            string buff = "";
             if (SerialPort1.IsOpen)
             {
                 if (RadioButton7.Checked)
